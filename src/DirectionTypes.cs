@@ -1,0 +1,5 @@
+public enum DirectionTypes {
+	forward,
+	left,
+	up
+}
