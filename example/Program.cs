@@ -22,7 +22,9 @@ public static class Program {
 		hud.BonusParts = new GameObject("Sparks");
 
 		GameObject mapCamera = new GameObject("MapCamera");
-		mapCamera.AddComponent<Camera>().pixelWidth = 200;
+		Camera camera = mapCamera.AddComponent<Camera>();
+		camera.pixelWidth = 200;
+		camera.pixelHeight = 150;
 		FollowCamera follow = mapCamera.AddComponent<FollowCamera>();
 		follow.ObjectToFollow = car;
 		follow.yposOffcet = 100;

@@ -13,7 +13,7 @@ public class FollowCamera : MonoBehaviour {
 	}
 
 	void OnGUI(){
-		GUI.DrawTexture(new Rect(GetComponent<Camera>().pixelWidth, GetComponent<Camera>().pixelWidth, 64, 64), playerMarker, ScaleMode.ScaleToFit, true, 0);
+		GUI.DrawTexture(new Rect(GetComponent<Camera>().pixelWidth / 2 - 32, GetComponent<Camera>().pixelHeight / 2 - 32, 64, 64), playerMarker, ScaleMode.ScaleToFit, true, 0);
 	}
 
 	void Update () {

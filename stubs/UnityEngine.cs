@@ -93,7 +93,7 @@ namespace UnityEngine {
 	}
 
 	public class Camera : Component {
-		public int pixelWidth;
+		public int pixelWidth, pixelHeight;
 	}
 
 	public class AudioSource : Component {

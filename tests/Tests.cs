@@ -26,7 +26,7 @@ public class Tests {
 		string output = Play(new string('\n', 30));
 		Assert.Contains("MapCamera on at (3.00, 101.00, 10.00) turned (90.00, 30.00, 0.00)", output);
 		Assert.Contains("Marker on at (3.00, -49.00, 10.00)", output);
-		Assert.Contains("marker at 200,200", output);
+		Assert.Contains("marker at 68,43", output);
 		Assert.Contains("Bonus on at (0.00, 0.00, 0.00) turned (0.00, 50.00, 0.00)", output);
 	}
 
