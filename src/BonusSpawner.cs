@@ -25,7 +25,7 @@ public class BonusSpawner : MonoBehaviour {
 			Ctime = 0;
 			if(!HaveBonus){
 				HaveBonus = true;
-				BonusChild = Instantiate(BonusObject, transform.position, transform.rotation) as GameObject;
+				BonusChild = Instantiate(BonusObject, transform.position, transform.rotation);
 				BonusChild.transform.parent = transform;
 			}
 
